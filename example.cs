@@ -42,3 +42,5 @@ plane.SendMessage ("OnMouseDown");
 Show ("back");
 host.GetComponent<fadein> ().beginFade (1);
 Frames ("fade out");
+host.SendMessage ("OnLevelWasLoaded");
+Frames ("level loaded");

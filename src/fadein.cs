@@ -29,7 +29,7 @@ public class fadein : MonoBehaviour {
 		return fadespeed;
 	}
 
-	void onLevelWasLoaded(){
+	void OnLevelWasLoaded(){
 		beginFade (-1);
 	}
 }

@@ -82,5 +82,7 @@ public class SceneTests {
 		Assert.Equal (0.5f, Frame ());
 		Frame ();
 		Assert.Equal (1, Frame ());
+		host.SendMessage ("OnLevelWasLoaded");
+		Assert.Equal (0.5f, Frame ());
 	}
 }
