@@ -44,9 +44,7 @@ public class click : MonoBehaviour {
 		myClone.tag = "clone";
 		myClone.AddComponent<tumble> ();
 		myClone.GetComponent<Transform>().position = new Vector3 (0, 28.0f, 15.0f);
-		// Each output axis sums the other two inspector angles, e.g. rotation (10,20,30) gives a
-		// look direction of (50,40,30).
-		myClone.GetComponent<Transform> ().rotation = Quaternion.LookRotation (new Vector3(rotation.y + rotation.z, rotation.x + rotation.z, rotation.x + rotation.y));
+		myClone.GetComponent<Transform> ().rotation = Quaternion.Euler (rotation);
 		// Starting from lossyScale keeps the clone's world size under a scaled parent; zoomScale
 		// 0.75 on a scale of 2 gives 1.5.
 		Vector3 tmpScale = myClone.GetComponent<Transform> ().lossyScale;

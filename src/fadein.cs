@@ -14,7 +14,8 @@ public class fadein : MonoBehaviour {
 
 		// Alpha moves toward 0 when fadeDir is -1 and toward 1 when it is 1; at fadespeed 1 a full
 		// fade takes one second.
-		alpha += fadeDir * fadespeed * Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadeDir * fadespeed * Time.deltaTime;
 		alpha = Mathf.Clamp01 (alpha);
 		Color col = GUI.color;
 		GUI.color = new Color (col.r, GUI.color.g, GUI.color.b, alpha);

@@ -74,7 +74,7 @@ namespace UnityEngine {
 
 	public struct Quaternion {
 		public N.Quaternion q;
-		public static Quaternion LookRotation (Vector3 forward) => new () { q = N.Quaternion.CreateFromRotationMatrix (N.Matrix4x4.CreateWorld (default, -forward.n, N.Vector3.UnitY)) };
+		public static Quaternion Euler (Vector3 euler) => new () { q = N.Quaternion.CreateFromYawPitchRoll (euler.y * Mathf.Deg2Rad, euler.x * Mathf.Deg2Rad, euler.z * Mathf.Deg2Rad) };
 	}
 
 	public static class Mathf {
@@ -89,6 +89,9 @@ namespace UnityEngine {
 
 	public static class Time { public static float deltaTime; }
 	public static class Screen { public static int width = 640, height = 480; }
+
+	public enum EventType { Repaint }
+	public class Event { public static Event current = new (); public EventType type; }
 
 	public static class GUI {
 		public static Color color = new (1, 1, 1, 1);

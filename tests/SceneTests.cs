@@ -43,7 +43,8 @@ public class SceneTests {
 		GameObject clone = GameObject.FindGameObjectWithTag ("clone");
 		Transform t = clone.GetComponent<Transform> ();
 		Assert.Equal (new Vector3 (0, 28, 15), t.position);
-		Assert.Equal (Quaternion.LookRotation (new Vector3 (50, 40, 30)), t.rotation);
+		N.Vector3 forward = N.Vector3.Transform (N.Vector3.UnitZ, t.rotation.q);
+		Assert.Equal (new N.Vector3 (0.33682f, -0.17365f, 0.92542f), forward, (a, b) => N.Vector3.Distance (a, b) < 1e-4f);
 		Assert.Equal (new Vector3 (1.5f, 1.5f, 1.5f), t.localScale);
 		Assert.NotNull (clone.GetComponent<tumble> ());
 		Assert.Null (clone.GetComponent<Rigidbody> ());
