@@ -17,8 +17,7 @@ public class fadein : MonoBehaviour {
 		if (Event.current.type == EventType.Repaint)
 			alpha += fadeDir * fadespeed * Time.deltaTime;
 		alpha = Mathf.Clamp01 (alpha);
-		Color col = GUI.color;
-		GUI.color = new Color (col.r, GUI.color.g, GUI.color.b, alpha);
+		GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, alpha);
 		GUI.depth = drawDepth;
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),fadeout);
 
