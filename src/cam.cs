@@ -6,10 +6,10 @@ public class cam : MonoBehaviour {
 	void Start () {
 		// Only the main camera starts enabled, so the scene opens on the overview and the close-up
 		// camera stays hidden until an object is clicked.
-		Camera camObject = GameObject.Find ("cam_main").GetComponent<Camera> ();
+		GameObject camObject = GameObject.Find ("cam_main");
 		camObject.GetComponent<Camera> ().enabled = true;
 
-		Camera cam_close = GameObject.Find ("cam_close").GetComponent<Camera> ();
+		GameObject cam_close = GameObject.Find ("cam_close");
 		cam_close.GetComponent<Camera> ().enabled = false;
 	}
 

@@ -29,10 +29,10 @@ public class click : MonoBehaviour {
 		GameObject my_plane = GameObject.Find ("UI_plane");
 		my_plane.GetComponent<Transform>().position = new Vector3(0,12.4f,17.3f);
 
-		Camera cam_close = GameObject.Find ("cam_close").GetComponent<Camera> ();
+		GameObject cam_close = GameObject.Find ("cam_close");
 		cam_close.GetComponent<Camera> ().enabled = true;
 
-		Camera camObject = GameObject.Find ("cam_main").GetComponent<Camera> ();
+		GameObject camObject = GameObject.Find ("cam_main");
 		camObject.GetComponent<Camera> ().enabled = false;
 
 		// The clone is a copy of this object, so the click, Rigidbody and collider come with it;

@@ -21,10 +21,10 @@ public class uiPlane : MonoBehaviour {
 
 		GetComponent<Transform>().position = new Vector3(0,12.4f,200);
 
-		Camera camObject = GameObject.Find ("cam_main").GetComponent<Camera> ();
+		GameObject camObject = GameObject.Find ("cam_main");
 		camObject.GetComponent<Camera> ().enabled = true;
 
-		Camera cam_close = GameObject.Find ("cam_close").GetComponent<Camera> ();
+		GameObject cam_close = GameObject.Find ("cam_close");
 		cam_close.GetComponent<Camera> ().enabled = false;
 
 		GameObject UITextObject = GameObject.Find ("Text");
